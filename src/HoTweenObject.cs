@@ -1,0 +1,7 @@
+using UnityEngine;
+using Holoville.HOTween;
+
+public class HoTweenObject : MonoBehaviour
+{
+    public EaseType type;
+}
