@@ -116,4 +116,24 @@ public class GameTests
         Run(0.3f);
         Assert.Equal("(3.00, -2.00, 1.00)", swatter.transform.position.ToString());
     }
+
+    [Fact]
+    public void LevelButtonPlaysItsEffectOnceThenLoadsItsLevel()
+    {
+        var button = new GameObject();
+        var btn = button.AddComponent<btn_man>();
+        btn.chon = new GameObject().AddComponent<xe_chon>();
+        btn.man = 3;
+        btn.timeEffect = 0.5f;
+        ResetParaGlobalOtherwise();
+
+        Engine.Press(button);
+        Run(0.1f, 0.05f);
+        Engine.Press(button);
+        Run(0.15f, 0.05f);
+        Assert.Equal(new Vector3(1.2f, 1.2f, 1), button.transform.localScale);
+        Run(0.25f, 0.05f);
+        Assert.Equal(new Vector3(1, 1, 1), button.transform.localScale);
+        AssertLevelReset("man3");
+    }
 }
