@@ -95,8 +95,8 @@ namespace UnityEngine
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {
             float unitsPerPixel = 2 * orthographicSize / Screen.height;
-            Vector3 fromCentre = new Vector3(position.x - Screen.width / 2f, position.y - Screen.height / 2f, position.z);
-            return transform.position + new Vector3(fromCentre.x * unitsPerPixel, fromCentre.y * unitsPerPixel, fromCentre.z);
+            return transform.position + new Vector3((position.x - Screen.width / 2f) * unitsPerPixel,
+                (position.y - Screen.height / 2f) * unitsPerPixel, position.z);
         }
     }
 
